@@ -417,9 +417,6 @@ namespace RecursiveAudioConverterGUI
 
                     if (File.Exists(javaExe))
                     {
-                        // The path is quoted because a Java home folder can contain spaces.
-                        javaExe = "\"" + javaExe + "\"";
-
                         Process proc = new Process();
 
                         ProcessStartInfo proc_info = new ProcessStartInfo();
