@@ -343,14 +343,14 @@ namespace RecursiveAudioConverterGUI
 
                     arguments += "--output-format " + outputFileFormat.Text + " ";
 
-                    if (!outputBitDepth.Text.Equals(pBitDepths[0]))
+                    if (!String.IsNullOrEmpty(outputBitDepth.Text) && !outputBitDepth.Text.Equals(pBitDepths[0]))
                     {
                         // TrimEnd removes any trailing 'b', 'i' or 't' characters, so "24bit"
                         // becomes "24" and "1bit" becomes "1". The digits are never touched.
                         arguments += "--output-bit " + outputBitDepth.Text.TrimEnd('b', 'i', 't') + " ";
                     }
 
-                    if (!outputSampleRate.Text.Equals(pSampleRates[0]))
+                    if (!String.IsNullOrEmpty(outputSampleRate.Text) && !outputSampleRate.Text.Equals(pSampleRates[0]))
                     {
                         arguments += "--output-rate ";
                         switch (outputSampleRate.Text)

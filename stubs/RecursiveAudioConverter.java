@@ -37,10 +37,8 @@ public class RecursiveAudioConverter {
         for (int i = 0; i < args.length; i++) {
             if (args[i].equals("--debug")) {
                 debug = true;
-            } else if (args[i].startsWith("--")) {
-                // An option that the GUI left empty is followed directly by the next option.
-                boolean hasValue = i + 1 < args.length && !args[i + 1].startsWith("--");
-                options.put(args[i].substring(2), hasValue ? args[++i] : "");
+            } else if (args[i].startsWith("--") && i + 1 < args.length) {
+                options.put(args[i].substring(2), args[++i]);
             }
         }
         Path inputDir = Paths.get(options.get("input-dir")).toAbsolutePath();

@@ -24,8 +24,11 @@ namespace RecursiveAudioConverterGUI.Tests
             Directory.Delete(folder, true);
         }
 
-        [Fact]
-        public void StartConvertsEveryInputFileWithTheChosenSettings()
+        /// <summary>Bit depth and sample rate left empty, as a format change leaves them, keep the input's own.</summary>
+        [Theory]
+        [InlineData("16bit", "44.1kHz", "44100", "44100", "16-bit")]
+        [InlineData("", "", "48000", "96000", "24-bit")]
+        public void StartConvertsEveryInputFileWithTheChosenSettings(string bitDepth, string sampleRate, string rateOne, string rateTwo, string precision)
         {
             string input = Path.Combine(folder, "in"), output = Path.Combine(folder, "out");
             Directory.CreateDirectory(Path.Combine(input, "disc2"));
@@ -40,8 +43,11 @@ namespace RecursiveAudioConverterGUI.Tests
                 Ui.Enter(Ui.Get<ComboBox>(form, "inputFileFormat"), "wav");
                 Ui.Get<TextBox>(form, "outputDir").Text = output;
                 Ui.Enter(Ui.Get<ComboBox>(form, "outputFileFormat"), "flac");
-                Ui.Enter(Ui.Get<ComboBox>(form, "outputBitDepth"), "16bit");
-                Ui.Enter(Ui.Get<ComboBox>(form, "outputSampleRate"), "44.1kHz");
+                if (bitDepth != "")
+                {
+                    Ui.Enter(Ui.Get<ComboBox>(form, "outputBitDepth"), bitDepth);
+                    Ui.Enter(Ui.Get<ComboBox>(form, "outputSampleRate"), sampleRate);
+                }
                 Ui.Get<CheckBox>(form, "preGainEnabled").Checked = true;
                 Ui.Get<CheckBox>(form, "normalizeEnabled").Checked = true;
 
@@ -55,11 +61,11 @@ namespace RecursiveAudioConverterGUI.Tests
                 "DebugFile=" + Path.Combine(Stubs, "debug.log"), "PreProcessGain=0", "Normalize=-0.1",
                 "UseMultipleConvolutionFiles=false", "ResamplerQuality=AccurateAsync", "ConvolutionFileFormat=TEXT", "CompressionLevel=8",
             }, File.ReadAllLines(Path.Combine(data, "config", "config.properties")));
-            foreach (string converted in new[] { Path.Combine(output, "one.flac"), Path.Combine(output, "disc2", "two.flac") })
+            foreach (var (converted, rate) in new[] { (Path.Combine(output, "one.flac"), rateOne), (Path.Combine(output, "disc2", "two.flac"), rateTwo) })
             {
                 string info = Sox("--i \"" + converted + "\"");
-                Assert.Contains("Sample Rate    : 44100", info);
-                Assert.Contains("Precision      : 16-bit", info);
+                Assert.Contains("Sample Rate    : " + rate, info);
+                Assert.Contains("Precision      : " + precision, info);
             }
         }
 
