@@ -152,13 +152,13 @@ namespace RecursiveAudioConverterGUI
             {
                 using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(javaKey))
                 {
-                    // Expects the JavaSoft key and its CurrentVersion value to exist. That value
-                    // names the subkey holding JavaHome.
-                    string currentVersion = rk.GetValue("CurrentVersion").ToString();
-                    using (RegistryKey key = rk.OpenSubKey(currentVersion))
+                    // The CurrentVersion value names the subkey holding JavaHome. A missing key or
+                    // value gives an empty path.
+                    string currentVersion = rk?.GetValue("CurrentVersion")?.ToString();
+                    using (RegistryKey key = currentVersion == null ? null : rk.OpenSubKey(currentVersion))
                     {
-                        regPath = key.GetValue("JavaHome").ToString();
-                        return regPath;
+                        regPath = key?.GetValue("JavaHome")?.ToString();
+                        return regPath ?? String.Empty;
                     }
                 }
             }
@@ -170,11 +170,11 @@ namespace RecursiveAudioConverterGUI
                 {
                     using (RegistryKey rk = hklm.OpenSubKey(javaKey))
                     {
-                        string currentVersion = rk.GetValue("CurrentVersion").ToString();
-                        using (RegistryKey key = rk.OpenSubKey(currentVersion))
+                        string currentVersion = rk?.GetValue("CurrentVersion")?.ToString();
+                        using (RegistryKey key = currentVersion == null ? null : rk.OpenSubKey(currentVersion))
                         {
-                            regPath = key.GetValue("JavaHome").ToString();
-                            return regPath;
+                            regPath = key?.GetValue("JavaHome")?.ToString();
+                            return regPath ?? String.Empty;
                         }
                     }
                 }
@@ -415,7 +415,7 @@ namespace RecursiveAudioConverterGUI
                     string javaDir = GetJavaInstallationPath();
                     string javaExe = Path.Combine(javaDir, "bin\\java.exe");
 
-                    if (File.Exists(javaExe))
+                    if (!String.IsNullOrEmpty(javaDir) && File.Exists(javaExe))
                     {
                         Process proc = new Process();
 

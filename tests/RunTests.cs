@@ -85,6 +85,20 @@ namespace RecursiveAudioConverterGUI.Tests
             Assert.False(File.Exists(Path.Combine(folder, "data", "config", "config.properties")));
         }
 
+        [Fact]
+        public void StartWithNoJavaHomeAndNoJavaInTheRegistrySaysSo()
+        {
+            Environment.CurrentDirectory = Stubs;
+            Environment.SetEnvironmentVariable("JAVA_HOME", null);
+            using (var form = Ui.Open())
+            {
+                Ui.Get<TextBox>(form, "inputDir").Text = folder;
+                Ui.Get<CheckBox>(form, "sameDirEnabled").Checked = true;
+
+                Assert.Equal(new[] { "|no java found" }, Ui.Boxes(form, Ui.Get<Button>(form, "start").PerformClick));
+            }
+        }
+
         /// <summary>The data folder holds no converter here, so Run writes the settings and stops before the launch.</summary>
         [Theory]
         [InlineData("Fast", "BIN", true, "ResamplerQuality=FastAsync", "ConvolutionFileFormat=FLOAT32LE")]
