@@ -298,8 +298,9 @@ namespace RecursiveAudioConverterGUI
                     MessageBox.Show(ex.Message, "ERROR");
                 }
 
-                // Each helper is checked in turn. If one is missing, ok stays false and Java is
-                // never launched.
+                // Each helper is checked in turn. If one is missing, ok stays false, the user is
+                // told and Java is never launched.
+                bool written = ok;
                 if (ok)
                 {
                     ok = File.Exists(soxDir);
@@ -313,6 +314,11 @@ namespace RecursiveAudioConverterGUI
                 if (ok)
                 {
                     ok = File.Exists(jarDir);
+                }
+
+                if (written && !ok)
+                {
+                    MessageBox.Show("sox.exe, camilladsp.exe or RecursiveAudioConverter.jar is missing from " + dataFolder + ". Quitting", "ERROR");
                 }
 
                 if (ok)

@@ -99,7 +99,7 @@ namespace RecursiveAudioConverterGUI.Tests
             }
         }
 
-        /// <summary>The data folder holds no converter here, so Run writes the settings and stops before the launch.</summary>
+        /// <summary>The data folder holds no converter here, so Run writes the settings, says so and stops before the launch.</summary>
         [Theory]
         [InlineData("Fast", "BIN", true, "ResamplerQuality=FastAsync", "ConvolutionFileFormat=FLOAT32LE")]
         [InlineData("Normal", "DBL", false, "ResamplerQuality=BalancedAsync", "ConvolutionFileFormat=FLOAT64LE")]
@@ -119,7 +119,8 @@ namespace RecursiveAudioConverterGUI.Tests
                 Ui.Enter(Ui.Get<ComboBox>(form, "resampler"), resampler);
                 Ui.Enter(Ui.Get<ComboBox>(form, "convolutionFileFormat"), format);
                 multipleFiles.Checked = multiple;
-                Assert.Empty(Ui.Boxes(form, Ui.Get<Button>(form, "start").PerformClick));
+                var missing = "ERROR|sox.exe, camilladsp.exe or RecursiveAudioConverter.jar is missing from " + Path.Combine(folder, "data") + ". Quitting";
+                Assert.Equal(new[] { missing }, Ui.Boxes(form, Ui.Get<Button>(form, "start").PerformClick));
 
                 convolution.Checked = false;
                 Assert.False(Ui.Get<Button>(form, "pickImpulse").Enabled || Ui.Get<TextBox>(form, "convDir").Enabled);
