@@ -212,8 +212,10 @@ namespace RecursiveAudioConverterGUI
             }
 
             // All three output modes can end up unchecked, because unchecking a box never
-            // re-checks another.
-            if (!sameDirEnabled.Checked && !subfolderDirEnabled.Checked && !fixedDirEnabled.Checked)
+            // re-checks another. A checked subfolder or fixed mode needs its folder too.
+            if ((!sameDirEnabled.Checked && !subfolderDirEnabled.Checked && !fixedDirEnabled.Checked)
+                || (subfolderDirEnabled.Checked && String.IsNullOrEmpty(subfolderName.Text))
+                || (fixedDirEnabled.Checked && String.IsNullOrEmpty(outputDir.Text)))
             {
                 ok = false;
                 MessageBox.Show("You have to choose the output folder!", "ERROR");

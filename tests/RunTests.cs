@@ -116,6 +116,7 @@ namespace RecursiveAudioConverterGUI.Tests
                 Assert.True(Ui.Get<ComboBox>(form, "convolutionFileFormat").Enabled && multipleFiles.Enabled);
 
                 Ui.Get<TextBox>(form, "inputDir").Text = folder;
+                Ui.Get<CheckBox>(form, "sameDirEnabled").Checked = true;
                 Ui.Enter(Ui.Get<ComboBox>(form, "resampler"), resampler);
                 Ui.Enter(Ui.Get<ComboBox>(form, "convolutionFileFormat"), format);
                 multipleFiles.Checked = multiple;
