@@ -561,12 +561,12 @@ namespace RecursiveAudioConverterGUI
         }
 
         /// <summary>
-        /// Checks against the full rate list rather than the current items. It clears the text
+        /// Checks against the current items, which the format pair narrows. It clears the text
         /// instead of cancelling, so focus can still move on.
         /// </summary>
         private void OutputSampleRate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!pSampleRates.Contains(outputSampleRate.Text))
+            if (!outputSampleRate.Items.Contains(outputSampleRate.Text))
             {
                 outputSampleRate.Text = String.Empty;
                 MessageBox.Show("Item not in list!", "ERROR");
@@ -575,7 +575,7 @@ namespace RecursiveAudioConverterGUI
 
         private void OutputBitDepth_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!pBitDepths.Contains(outputBitDepth.Text))
+            if (!outputBitDepth.Items.Contains(outputBitDepth.Text))
             {
                 outputBitDepth.Text = String.Empty;
                 MessageBox.Show("Item not in list!", "ERROR");
