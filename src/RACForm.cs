@@ -440,6 +440,7 @@ namespace RecursiveAudioConverterGUI
                         // Waits on the UI thread until the converter exits. "Done!" is shown
                         // whatever the exit code is.
                         proc.WaitForExit();
+                        proc.Dispose();
 
                         MessageBox.Show("Done!");
                     }
