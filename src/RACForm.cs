@@ -329,7 +329,9 @@ namespace RecursiveAudioConverterGUI
                     // "--debug" has no trailing space, so it has to stay last.
                     arguments = "-jar ";
                     arguments += "\"" + jarDir + "\" ";
-                    arguments += "--input-dir \"" + inputDir.Text + "\" ";
+                    // A backslash right before a closing quote would escape it, so a folder ending
+                    // with one, such as a drive root, gets it doubled.
+                    arguments += "--input-dir \"" + inputDir.Text + (inputDir.Text.EndsWith("\\") ? "\\" : "") + "\" ";
                     arguments += "--input-format " + inputFileFormat.Text + " ";
 
                     // At most one output mode is checked, because each mode's CheckedChanged
@@ -346,7 +348,7 @@ namespace RecursiveAudioConverterGUI
 
                     if (fixedDirEnabled.Checked)
                     {
-                        arguments += "--output-dir \"" + outputDir.Text + "\" ";
+                        arguments += "--output-dir \"" + outputDir.Text + (outputDir.Text.EndsWith("\\") ? "\\" : "") + "\" ";
                     }
 
                     arguments += "--output-format " + outputFileFormat.Text + " ";
