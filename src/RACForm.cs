@@ -185,7 +185,7 @@ namespace RecursiveAudioConverterGUI
         private void Run()
         {
             bool ok = true;
-            string dataFolder, configFile, soxDir, debugFile, camilladspFile, jarDir;
+            string dataFolder, configFile, soxFile, debugFile, camilladspFile, jarFile;
             List<string> lines = new List<string>();
 
             // All bundled paths are built from the current working directory, not from the
@@ -197,10 +197,10 @@ namespace RecursiveAudioConverterGUI
             // The settings file is read as a Java properties file, where a backslash is an escape
             // character, so backslashes are doubled. The jar path is only used on the command line
             // and keeps single backslashes.
-            soxDir = Path.Combine(dataFolder, "sox.exe").Replace("\\", "\\\\");
+            soxFile = Path.Combine(dataFolder, "sox.exe").Replace("\\", "\\\\");
             debugFile = Path.Combine(currentPath, "debug.log").Replace("\\", "\\\\");
             camilladspFile = Path.Combine(dataFolder, "camilladsp.exe").Replace("\\", "\\\\");
-            jarDir = Path.Combine(dataFolder, "RecursiveAudioConverter.jar");
+            jarFile = Path.Combine(dataFolder, "RecursiveAudioConverter.jar");
 
             string arguments = String.Empty;
 
@@ -231,7 +231,7 @@ namespace RecursiveAudioConverterGUI
                 }
 
                 lines.Add("Threads=" + threadsNum.Value.ToString());
-                lines.Add("SoXDir=" + soxDir);
+                lines.Add("SoXDir=" + soxFile);
                 lines.Add("CamillaDSPDir=" + camilladspFile);
                 lines.Add("DebugFile=" + debugFile);
 
@@ -305,7 +305,7 @@ namespace RecursiveAudioConverterGUI
                 bool written = ok;
                 if (ok)
                 {
-                    ok = File.Exists(soxDir);
+                    ok = File.Exists(soxFile);
                 }
 
                 if (ok)
@@ -315,7 +315,7 @@ namespace RecursiveAudioConverterGUI
 
                 if (ok)
                 {
-                    ok = File.Exists(jarDir);
+                    ok = File.Exists(jarFile);
                 }
 
                 if (written && !ok)
@@ -328,7 +328,7 @@ namespace RecursiveAudioConverterGUI
                     // Each option ends with a space so the next one can be appended directly. Only
                     // "--debug" has no trailing space, so it has to stay last.
                     arguments = "-jar ";
-                    arguments += "\"" + jarDir + "\" ";
+                    arguments += "\"" + jarFile + "\" ";
                     // A backslash right before a closing quote would escape it, so a folder ending
                     // with one, such as a drive root, gets it doubled.
                     arguments += "--input-dir \"" + inputDir.Text + (inputDir.Text.EndsWith("\\") ? "\\" : "") + "\" ";
