@@ -18,10 +18,6 @@ namespace RecursiveAudioConverterGUI
 
         private string[] pAudioFileFormats;
 
-        /// <summary>
-        /// Index 0 of this list and of pSampleRates is the "SAME AS INPUT" sentinel that Run
-        /// compares against to leave the option out.
-        /// </summary>
         private string[] pBitDepths;
 
         private string[] pSampleRates;
@@ -36,7 +32,8 @@ namespace RecursiveAudioConverterGUI
 
         /// <summary>
         /// Must match the sentinel string in the lists exactly, or Items.Remove in
-        /// AdaptBitDepthAndSampleRate_OnFormatChanged removes nothing.
+        /// AdaptBitDepthAndSampleRate_OnFormatChanged removes nothing and Run does not leave the
+        /// option out.
         /// </summary>
         private string pSameAsInput;
 
@@ -353,14 +350,14 @@ namespace RecursiveAudioConverterGUI
 
                     arguments += "--output-format " + outputFileFormat.Text + " ";
 
-                    if (!String.IsNullOrEmpty(outputBitDepth.Text) && !outputBitDepth.Text.Equals(pBitDepths[0]))
+                    if (!String.IsNullOrEmpty(outputBitDepth.Text) && !outputBitDepth.Text.Equals(pSameAsInput))
                     {
                         // TrimEnd removes any trailing 'b', 'i' or 't' characters, so "24bit"
                         // becomes "24" and "1bit" becomes "1". The digits are never touched.
                         arguments += "--output-bit " + outputBitDepth.Text.TrimEnd('b', 'i', 't') + " ";
                     }
 
-                    if (!String.IsNullOrEmpty(outputSampleRate.Text) && !outputSampleRate.Text.Equals(pSampleRates[0]))
+                    if (!String.IsNullOrEmpty(outputSampleRate.Text) && !outputSampleRate.Text.Equals(pSameAsInput))
                     {
                         arguments += "--output-rate ";
                         switch (outputSampleRate.Text)
