@@ -136,7 +136,6 @@ namespace RecursiveAudioConverterGUI
         private string GetJavaInstallationPath()
         {
             string javaKey = "SOFTWARE\\JavaSoft\\Java Runtime Environment\\";
-            string regPath;
 
             // JAVA_HOME takes precedence over the registry whenever it is set and non-empty.
             string environmentPath = Environment.GetEnvironmentVariable("JAVA_HOME");
@@ -154,8 +153,7 @@ namespace RecursiveAudioConverterGUI
                     string currentVersion = rk?.GetValue("CurrentVersion")?.ToString();
                     using (RegistryKey key = currentVersion == null ? null : rk.OpenSubKey(currentVersion))
                     {
-                        regPath = key?.GetValue("JavaHome")?.ToString();
-                        return regPath ?? String.Empty;
+                        return key?.GetValue("JavaHome")?.ToString() ?? String.Empty;
                     }
                 }
             }
@@ -170,8 +168,7 @@ namespace RecursiveAudioConverterGUI
                         string currentVersion = rk?.GetValue("CurrentVersion")?.ToString();
                         using (RegistryKey key = currentVersion == null ? null : rk.OpenSubKey(currentVersion))
                         {
-                            regPath = key?.GetValue("JavaHome")?.ToString();
-                            return regPath ?? String.Empty;
+                            return key?.GetValue("JavaHome")?.ToString() ?? String.Empty;
                         }
                     }
                 }
@@ -289,7 +286,7 @@ namespace RecursiveAudioConverterGUI
 
                 try
                 {
-                    File.WriteAllLines(configFile, lines.ToArray());
+                    File.WriteAllLines(configFile, lines);
                 }
                 catch (Exception ex)
                 {
