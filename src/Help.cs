@@ -42,6 +42,6 @@ namespace RecursiveAudioConverterGUI
                 "- Output sample rate: select the output sample rate of the processed file. Like output bit depth try to not create abominations! A 32bit FLAC with sample rate at DSD128 cannot exists!" + System.Environment.NewLine +
                 System.Environment.NewLine +
                 "To report a bug or to ask for help contact me at: info@converter-support.example";
-            }
         }
     }
+}
